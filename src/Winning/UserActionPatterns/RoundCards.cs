@@ -1,0 +1,14 @@
+namespace Winning.UserActionPatterns {
+	using System.Text.RegularExpressions;
+	using System.Runtime.CompilerServices;
+	using System.Reflection.Emit;
+	
+	public class RoundCards : Regex {
+		
+		
+		public RoundCards()
+			: base("[\\*\\-]+?\\s(\\w+?)\\s[\\*\\-]+\\:?\\s?\\[?([\\s\\w]*)\\]?\\s?\\[?([\\s\\w]*)" +
+			"\\]?", RegexOptions.IgnoreCase | RegexOptions.Compiled) {
+		}
+	}
+}
