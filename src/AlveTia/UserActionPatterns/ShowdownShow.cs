@@ -64,7 +64,7 @@ namespace AlveTia.UserActionPatterns
 						break;
 					}
 					if (cardsend >= textend || !RegexRunner.CharInClass(Char.ToLower(text[cardsend],CultureInfo.CurrentCulture),
-						""))
+						"\0\0\u000B\0\u0002\u0004\u0005\u0003\u0001\u0006\t\u0013\0d"))
 					{
 						break;
 					}
@@ -90,7 +90,7 @@ namespace AlveTia.UserActionPatterns
 				// ([\w\s\,]*)
 				int descstart = pos;
 				while (pos < textend && RegexRunner.CharInClass(Char.ToLower(text[pos],CultureInfo.CurrentCulture),
-					""))
+					"\0\u0002\u000B,-\0\u0002\u0004\u0005\u0003\u0001\u0006\t\u0013\0d"))
 				{
 					pos++;
 				}
