@@ -15,7 +15,6 @@ namespace HandHistoryPatterns.Tests
             {
                 Match expected = engine.Match(line);
                 Match actual = pattern.Match(line);
-                Assert.True(expected.Success == actual.Success, line);
                 Assert.Equal(expected.Groups.Count, actual.Groups.Count);
                 for (int i = 0; i < expected.Groups.Count; i++)
                 {

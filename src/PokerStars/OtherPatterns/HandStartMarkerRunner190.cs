@@ -18,35 +18,21 @@ namespace PokerStars.OtherPatterns
             int pos = textstart;
 
             // matchString("pokerstars")
-            if ((textend - pos < 10) ||
-                (Char.ToLower(text[pos], CultureInfo.CurrentCulture) != 'p') ||
-                (Char.ToLower(text[pos + 1], CultureInfo.CurrentCulture) != 'o') ||
-                (Char.ToLower(text[pos + 2], CultureInfo.CurrentCulture) != 'k') ||
-                (Char.ToLower(text[pos + 3], CultureInfo.CurrentCulture) != 'e') ||
-                (Char.ToLower(text[pos + 4], CultureInfo.CurrentCulture) != 'r') ||
-                (Char.ToLower(text[pos + 5], CultureInfo.CurrentCulture) != 's') ||
-                (Char.ToLower(text[pos + 6], CultureInfo.CurrentCulture) != 't') ||
-                (Char.ToLower(text[pos + 7], CultureInfo.CurrentCulture) != 'a') ||
-                (Char.ToLower(text[pos + 8], CultureInfo.CurrentCulture) != 'r') ||
-                (Char.ToLower(text[pos + 9], CultureInfo.CurrentCulture) != 's'))
+            if (!MatchString(text, pos, textend, "pokerstars"))
             {
                 return;
             }
             pos += 10;
             if (pos >= textend || !RegexRunner.CharInClass(Char.ToLower(text[pos++], CultureInfo.CurrentCulture),
-                "\0\0\u0001d") || (textend - pos < 4))
+                "\0\0\u0001d"))
             {
                 return;
             }
 
             // (?:game|hand)
-            string word = (Char.ToLower(text[pos], CultureInfo.CurrentCulture) == 'g') ? "game" : "hand";
-            for (int i = 0; i < 4; i++)
+            if (!MatchString(text, pos, textend, "game") && !MatchString(text, pos, textend, "hand"))
             {
-                if (Char.ToLower(text[pos + i], CultureInfo.CurrentCulture) != word[i])
-                {
-                    return;
-                }
+                return;
             }
             pos += 4;
 
@@ -73,6 +59,25 @@ namespace PokerStars.OtherPatterns
             Capture(1, digitsstart, digitsend);
             Capture(0, textstart, pos);
             runtextpos = pos;
+        }
+
+        /// <summary>
+        /// True when the lowered text at pos spells the lower-case word.
+        /// </summary>
+        private static bool MatchString(String text, int pos, int textend, string word)
+        {
+            if (textend - pos < word.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < word.Length; i++)
+            {
+                if (Char.ToLower(text[pos + i], CultureInfo.CurrentCulture) != word[i])
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
