@@ -87,6 +87,7 @@ namespace HandHistoryPatterns.Tests
             Check(new RenveVel.UserActionPatterns.PostBigBlind(), "John: posts big blind $1", "John | 1");
             Check(new RenveVel.UserActionPatterns.PostBigBlind(), "Ann: posts small blind $1", "no match");
             Check(new RenveVel.UserActionPatterns.PostAnte(), "Ann:posts the ante $5", "Ann | 5");
+            Check(new RenveVel.UserActionPatterns.PostAnte(), "John: posts the ante $1,000.50", "John | 1,000.50");
             Check(new RenveVel.UserActionPatterns.PostAnte(), "Ann: posts small blind 5", "no match");
             Check(new RenveVel.UserActionPatterns.Call(), "Ann: calls $2,000 and is all-in", "Ann | 2,000 | and is all-in");
             Check(new RenveVel.UserActionPatterns.Call(), "Ann: checks", "no match");

@@ -14,10 +14,9 @@ namespace RenveVel.UserActionPatterns {
 	public class PostAnte : Regex {
 		
 		/// <summary>
-		/// Amount group takes only the first run of digits, so a decimal ante yields just its
-		/// integer part.
+		/// Amount group takes digits, dots and commas, so a decimal or separated ante is kept whole.
 		/// </summary>
-		public PostAnte() : base("(.+?)\\:\\s*posts\\s*the\\s*ante\\s*.*?([\\d]+)", RegexOptions.IgnoreCase|RegexOptions.Compiled) {
+		public PostAnte() : base("(.+?)\\:\\s*posts\\s*the\\s*ante\\s*.*?([\\d\\.\\,]+)", RegexOptions.IgnoreCase|RegexOptions.Compiled) {
 		}
 	}
 }
