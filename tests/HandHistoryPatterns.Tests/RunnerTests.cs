@@ -25,7 +25,7 @@ namespace HandHistoryPatterns.Tests
         }
 
         [Fact]
-        public void HandStartMarkerRunner190()
+        public void HandStartMarkerRunner()
         {
             SameAsEngine(new PokerStars.OtherPatterns.HandStartMarker(),
                 "PokerStars Hand #: Hold'em", "*** pokerstars hand #77: ***", "PokerStars PokerStars Game #12: x",
@@ -33,7 +33,7 @@ namespace HandHistoryPatterns.Tests
         }
 
         [Fact]
-        public void UserSeatRunner47()
+        public void UserSeatRunner()
         {
             SameAsEngine(new AlveTia.OtherPatterns.UserSeat(),
                 "Seat 10: Bob ($1 in chips)", "Table: Seat 3: John Doe ($1,500 in chips)", "Seat 1: anna (a) (1 500.25 in chips) out",
@@ -41,7 +41,7 @@ namespace HandHistoryPatterns.Tests
         }
 
         [Fact]
-        public void ShowdownCollectRunner61()
+        public void ShowdownCollectRunner()
         {
             SameAsEngine(new AlveTia.UserActionPatterns.ShowdownCollect(),
                 "John collected $1,500 from side-pot 2", "Ann collected from pot", "x: John collected 5 from side-side-pot 12",
@@ -49,14 +49,14 @@ namespace HandHistoryPatterns.Tests
         }
 
         [Fact]
-        public void ShowdownMuckRunner63()
+        public void ShowdownMuckRunner()
         {
             SameAsEngine(new AlveTia.UserActionPatterns.ShowdownMuck(),
                 "Ann: mucks", "x: John: mucks hand", "Ann\nBob: mucks hand", "Ann Lee: MUCKS HAND", ": mucks hand");
         }
 
         [Fact]
-        public void ShowdownShowRunner62()
+        public void ShowdownShowRunner()
         {
             SameAsEngine(new AlveTia.UserActionPatterns.ShowdownShow(),
                 "John: shows [Ah Kd] (a pair of Aces)", "Ann: x: shows [Ah]", "Carl: shows [Ah Kd", "Bob: shows [] ",
@@ -64,7 +64,7 @@ namespace HandHistoryPatterns.Tests
         }
 
         [Fact]
-        public void SummaryMuckRunner46()
+        public void SummaryMuckRunner()
         {
             SameAsEngine(new RenveVel.UserActionPatterns.SummaryMuck(),
                 "Seat 2: John (big blind) mucked [Ah Kd]", "Seat 5: Ann mucked", "Seat 10: Bob mucked", "Seat 1: Bob (button) folded before Flop",

@@ -9,7 +9,7 @@ namespace AlveTia.UserActionPatterns
 	using System .Text .RegularExpressions ;
 	using System . Threading ;
 
-	internal class ShowdownCollectRunner61 : RegexRunner
+	internal class ShowdownCollectRunner : RegexRunner
 	{
 		/// <summary>
 		/// The match method (Regex engine interface)
@@ -182,11 +182,11 @@ namespace AlveTia.UserActionPatterns
 		}
 	}
 
-	internal class ShowdownCollectFactory61 : RegexRunnerFactory
+	internal class ShowdownCollectFactory : RegexRunnerFactory
 	{
 		override protected RegexRunner CreateInstance()
 		{
-			return new ShowdownCollectRunner61();
+			return new ShowdownCollectRunner();
 		}
 	}
 
@@ -196,7 +196,7 @@ namespace AlveTia.UserActionPatterns
 		{
 			pattern = "(.+?)\\scollected\\s.*?([\\d\\s\\.\\,]+?)\\sfrom\\s(?:side\\-)*pot\\s*(\\d)*";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new ShowdownCollectFactory61();
+			factory = new ShowdownCollectFactory();
 			capsize = 4;
 			InitializeReferences();
 		}

@@ -9,7 +9,7 @@ namespace AlveTia.UserActionPatterns
 	using System .Text .RegularExpressions ;
 	using System . Threading ;
 
-	internal class ShowdownMuckRunner63 : RegexRunner
+	internal class ShowdownMuckRunner : RegexRunner
 	{
 		/// <summary>
 		/// The match method (Regex engine interface)
@@ -105,11 +105,11 @@ namespace AlveTia.UserActionPatterns
 		}
 	}
 
-	internal class ShowdownMuckFactory63 : RegexRunnerFactory
+	internal class ShowdownMuckFactory : RegexRunnerFactory
 	{
 		override protected RegexRunner CreateInstance()
 		{
-			return new ShowdownMuckRunner63();
+			return new ShowdownMuckRunner();
 		}
 	}
 
@@ -119,7 +119,7 @@ namespace AlveTia.UserActionPatterns
 		{
 			pattern = "(.+?)\\:\\smucks\\shand";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new ShowdownMuckFactory63();
+			factory = new ShowdownMuckFactory();
 			capsize = 2;
 			InitializeReferences();
 		}

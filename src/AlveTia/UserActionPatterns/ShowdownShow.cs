@@ -9,7 +9,7 @@ namespace AlveTia.UserActionPatterns
 	using System .Text .RegularExpressions ;
 	using System . Threading ;
 
-	internal class ShowdownShowRunner62 : RegexRunner
+	internal class ShowdownShowRunner : RegexRunner
 	{
 		/// <summary>
 		/// The match method (Regex engine interface)
@@ -150,11 +150,11 @@ namespace AlveTia.UserActionPatterns
 		}
 	}
 
-	internal class ShowdownShowFactory62 : RegexRunnerFactory
+	internal class ShowdownShowFactory : RegexRunnerFactory
 	{
 		override protected RegexRunner CreateInstance()
 		{
-			return new ShowdownShowRunner62();
+			return new ShowdownShowRunner();
 		}
 	}
 
@@ -164,7 +164,7 @@ namespace AlveTia.UserActionPatterns
 		{
 			pattern = "(.+?)\\:\\sshows\\s\\[([\\w\\s]*?)\\]\\s?\\(*([\\w\\s\\,]*)\\)?";
 			roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-			factory = new ShowdownShowFactory62();
+			factory = new ShowdownShowFactory();
 			capsize = 4;
 			InitializeReferences();
 		}

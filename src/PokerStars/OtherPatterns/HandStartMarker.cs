@@ -10,18 +10,18 @@ namespace PokerStars.OtherPatterns
             // non-capturing, so only group 0 and group 1 exist.
             this.pattern = "(?:PokerStars)\\s(?:Game|Hand)\\s\\#(\\d+)\\:";
             this.roptions = RegexOptions.IgnoreCase | RegexOptions.Compiled;
-            this.factory = new HandStartMarkerFactory190();
+            this.factory = new HandStartMarkerFactory();
             // Must equal the capture group count, the whole match plus group 1.
             this.capsize = 2;
             InitializeReferences();
         }
     }
 
-    internal class HandStartMarkerFactory190 : RegexRunnerFactory
+    internal class HandStartMarkerFactory : RegexRunnerFactory
     {
         protected override RegexRunner CreateInstance()
         {
-            return new HandStartMarkerRunner190();
+            return new HandStartMarkerRunner();
         }
     }
 }

@@ -2,11 +2,11 @@ using System.Text.RegularExpressions;
 
 namespace RenveVel.UserActionPatterns {
     /// <summary>
-    /// Creates a SummaryMuckRunner46 for the SummaryMuck regex.
+    /// Creates a SummaryMuckRunner for the SummaryMuck regex.
     /// </summary>
-    internal class SummaryMuckFactory46 : RegexRunnerFactory {
+    internal class SummaryMuckFactory : RegexRunnerFactory {
         protected override RegexRunner CreateInstance() {
-            return new SummaryMuckRunner46();
+            return new SummaryMuckRunner();
         }
     }
 }

@@ -5,9 +5,9 @@ namespace RenveVel.UserActionPatterns {
     /// Matcher for the SummaryMuck pattern. Go tries one match at runtextpos, and on failure it
     /// unwinds through the track stack at L25.
     /// </summary>
-    internal class SummaryMuckRunner46 : RegexRunner {
+    internal class SummaryMuckRunner : RegexRunner {
         protected override void Go() {
-            SummaryMuckRunner46 mj = this;
+            SummaryMuckRunner mj = this;
             int a;
             string b = runtext;
             int c;

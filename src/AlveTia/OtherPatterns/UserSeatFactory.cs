@@ -2,11 +2,11 @@ using System.Text.RegularExpressions;
 
 namespace AlveTia.OtherPatterns {
     /// <summary>
-    /// Creates a UserSeatRunner47 for the UserSeat regex.
+    /// Creates a UserSeatRunner for the UserSeat regex.
     /// </summary>
-    internal class UserSeatFactory47 : RegexRunnerFactory {
+    internal class UserSeatFactory : RegexRunnerFactory {
         protected override RegexRunner CreateInstance() {
-            return new UserSeatRunner47();
+            return new UserSeatRunner();
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 
 namespace PokerStars.OtherPatterns
 {
-    internal class HandStartMarkerRunner190 : RegexRunner
+    internal class HandStartMarkerRunner : RegexRunner
     {
         /// <summary>
         /// The match method (Regex engine interface)

@@ -3,11 +3,11 @@ using System.Text.RegularExpressions;
 namespace AlveTia.OtherPatterns {
     /// <summary>
     /// Matcher for the UserSeat pattern. Its failure path and track codes follow the same scheme as
-    /// SummaryMuckRunner46.
+    /// SummaryMuckRunner.
     /// </summary>
-    internal class UserSeatRunner47 : RegexRunner {
+    internal class UserSeatRunner : RegexRunner {
         protected override void Go() {
-            UserSeatRunner47 en = this;
+            UserSeatRunner en = this;
             int a;
             string b = runtext;
             int c;
@@ -213,7 +213,7 @@ namespace AlveTia.OtherPatterns {
             int c;
             int d = runtextend;
 
-            // Uses the same skip scan for "seat" as SummaryMuckRunner46.
+            // Uses the same skip scan for "seat" as SummaryMuckRunner.
             a = runtextpos + 3;
             for (; ;) {
                 if (a >= d) break;
