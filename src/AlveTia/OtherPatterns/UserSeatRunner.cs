@@ -7,17 +7,14 @@ namespace AlveTia.OtherPatterns {
     /// </summary>
     internal class UserSeatRunner : RegexRunner {
         protected override void Go() {
-            UserSeatRunner en = this;
             int a;
             string b = runtext;
             int c;
             int[] d;
             int e;
             int[] f;
-            int g, h, i, j;
-            int k = runtextstart;
+            int g, h, j;
 
-            i = runtextbeg;
             j = runtextend;
             a = runtextpos;
             d = runtrack;
@@ -43,7 +40,7 @@ namespace AlveTia.OtherPatterns {
             if (a >= j ||
               !CharInClass(Char.ToLower(b[a++], System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001\t")) goto L5;
             g = f[e++];
-            en.Capture(1, g, a);
+            Capture(1, g, a);
             d[--c] = g;
             d[--c] = 2;
             // Matches `:\s`.
@@ -71,7 +68,7 @@ namespace AlveTia.OtherPatterns {
             g = f[e++];
             // Group 2 is the player name. It ends at the first `\s(` that lets the rest of the
             // pattern match.
-            en.Capture(2, g, a);
+            Capture(2, g, a);
             d[--c] = g;
             d[--c] = 2;
             // Matches the `\s\(` that opens the chip section.
@@ -101,12 +98,12 @@ namespace AlveTia.OtherPatterns {
             // Takes as many chip characters as possible. Code 5 gives them back one at a time, so
             // the trailing `\sin` can still match.
             g = (h = j - a) + 1;
-            char bz;
+            char ch;
             do {
                 if (--g <= 0) goto L2;
-                bz = b[a++];
+                ch = b[a++];
             }
-            while (CharInClass(Char.ToLower(bz, System.Globalization.CultureInfo.CurrentCulture), "\0\u0004\u0002,-./\td"));
+            while (CharInClass(Char.ToLower(ch, System.Globalization.CultureInfo.CurrentCulture), "\0\u0004\u0002,-./\td"));
             a--;
             L2:
             if (h > g) {
@@ -118,7 +115,7 @@ namespace AlveTia.OtherPatterns {
             g = f[e++];
             // Group 3 is the chip count. It can keep separators and inner spaces, for example
             // "1,500" or "1 500".
-            en.Capture(3, g, a);
+            Capture(3, g, a);
             d[--c] = g;
             d[--c] = 2;
             // The literal tail `\sin\schips)`. Its final ')' ends the match.
@@ -139,7 +136,7 @@ namespace AlveTia.OtherPatterns {
               Char.ToLower(b[a + 5], System.Globalization.CultureInfo.CurrentCulture) != ')') goto L5;
             a += 6;
             g = f[e++];
-            en.Capture(0, g, a);
+            Capture(0, g, a);
             d[--c] = g;
             d[--c] = 2;
             L4:
@@ -149,7 +146,7 @@ namespace AlveTia.OtherPatterns {
             while (true) {
                 runtrackpos = c;
                 runstackpos = e;
-                en.EnsureStorage();
+                EnsureStorage();
                 c = runtrackpos;
                 e = runstackpos;
                 d = runtrack;
@@ -165,7 +162,7 @@ namespace AlveTia.OtherPatterns {
 
                     case 2:
                         f[--e] = d[c++];
-                        en.Uncapture();
+                        Uncapture();
                         continue;
 
                     case 3:

@@ -7,17 +7,14 @@ namespace RenveVel.UserActionPatterns {
     /// </summary>
     internal class SummaryMuckRunner : RegexRunner {
         protected override void Go() {
-            SummaryMuckRunner mj = this;
             int a;
             string b = runtext;
             int c;
             int[] d;
             int e;
             int[] f;
-            int g, h, i, j;
-            int k = runtextstart;
+            int g, h, j;
 
-            i = runtextbeg;
             j = runtextend;
             a = runtextpos;
             d = runtrack;
@@ -70,7 +67,7 @@ namespace RenveVel.UserActionPatterns {
             L0:
             g = f[e++];
             // Group 1 runs from the position popped off the stack to the current position.
-            mj.Capture(1, g, a);
+            Capture(1, g, a);
             d[--c] = g;
             d[--c] = 3;
             // The `\s` that follows the player name.
@@ -79,16 +76,16 @@ namespace RenveVel.UserActionPatterns {
             {
                 // Optional `\(?`, taken greedily (0 or 1 characters). The 4 entry lets a backtrack
                 // give the character back.
-                int ax = j - a;
-                if (j - a >= 1) ax = 1;
-                h = ax;
-                g = ax + 1;
-                char ay;
+                int max = j - a;
+                if (j - a >= 1) max = 1;
+                h = max;
+                g = max + 1;
+                char ch;
                 do {
                     if (--g <= 0) goto L1;
-                    ay = b[a++];
+                    ch = b[a++];
                 }
-                while (Char.ToLower(ay, System.Globalization.CultureInfo.CurrentCulture) == '(');
+                while (Char.ToLower(ch, System.Globalization.CultureInfo.CurrentCulture) == '(');
                 a--;
                 L1:
                 if (h > g) {
@@ -171,18 +168,18 @@ namespace RenveVel.UserActionPatterns {
             L7:
             g = f[e++];
             // Group 2 is the table position, taken from whichever alternative matched.
-            mj.Capture(2, g, a);
+            Capture(2, g, a);
             d[--c] = g;
             d[--c] = 3;
             L8:
             g = f[e++];
-            int cr = f[e++];
-            h = cr;
+            int tablepassstart = f[e++];
+            h = tablepassstart;
             d[--c] = h;
             // The group is entered again only if the last pass moved the position, or if it has
             // not been tried yet. With `?` it runs at most once (g < 1), and an empty pass cannot
             // loop forever.
-            if (cr != a || g < 0) {
+            if (tablepassstart != a || g < 0) {
                 if (g < 1) {
                     f[--e] = a;
                     f[--e] = g + 1;
@@ -202,16 +199,16 @@ namespace RenveVel.UserActionPatterns {
             L9:
             {
                 // Optional `\)?`, with the same give-back scheme as the `\(?` above.
-                int dg = j - a;
-                if (j - a >= 1) dg = 1;
-                h = dg;
-                g = dg + 1;
-                char dh;
+                int max = j - a;
+                if (j - a >= 1) max = 1;
+                h = max;
+                g = max + 1;
+                char ch;
                 do {
                     if (--g <= 0) goto L10;
-                    dh = b[a++];
+                    ch = b[a++];
                 }
-                while (Char.ToLower(dh, System.Globalization.CultureInfo.CurrentCulture) == ')');
+                while (Char.ToLower(ch, System.Globalization.CultureInfo.CurrentCulture) == ')');
                 a--;
                 L10:
                 if (h > g) {
@@ -223,16 +220,16 @@ namespace RenveVel.UserActionPatterns {
             L11:
             {
                 // Optional `\s?` before "mucked".
-                int dq = j - a;
-                if (j - a >= 1) dq = 1;
-                h = dq;
-                g = dq + 1;
-                char dr;
+                int max = j - a;
+                if (j - a >= 1) max = 1;
+                h = max;
+                g = max + 1;
+                char ch;
                 do {
                     if (--g <= 0) goto L12;
-                    dr = b[a++];
+                    ch = b[a++];
                 }
-                while (CharInClass(Char.ToLower(dr, System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d"));
+                while (CharInClass(Char.ToLower(ch, System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d"));
                 a--;
                 L12:
                 if (h > g) {
@@ -252,16 +249,16 @@ namespace RenveVel.UserActionPatterns {
             a += 6;
             {
                 // Optional `\s?` after "mucked".
-                int ea = j - a;
-                if (j - a >= 1) ea = 1;
-                h = ea;
-                g = ea + 1;
-                char eb;
+                int max = j - a;
+                if (j - a >= 1) max = 1;
+                h = max;
+                g = max + 1;
+                char ch;
                 do {
                     if (--g <= 0) goto L14;
-                    eb = b[a++];
+                    ch = b[a++];
                 }
-                while (CharInClass(Char.ToLower(eb, System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d"));
+                while (CharInClass(Char.ToLower(ch, System.Globalization.CultureInfo.CurrentCulture), "\0\0\u0001d"));
                 a--;
                 L14:
                 if (h > g) {
@@ -273,16 +270,16 @@ namespace RenveVel.UserActionPatterns {
             L15:
             {
                 // Optional `\[?` before the cards.
-                int ek = j - a;
-                if (j - a >= 1) ek = 1;
-                h = ek;
-                g = ek + 1;
-                char el;
+                int max = j - a;
+                if (j - a >= 1) max = 1;
+                h = max;
+                g = max + 1;
+                char ch;
                 do {
                     if (--g <= 0) goto L16;
-                    el = b[a++];
+                    ch = b[a++];
                 }
-                while (Char.ToLower(el, System.Globalization.CultureInfo.CurrentCulture) == '[');
+                while (Char.ToLower(ch, System.Globalization.CultureInfo.CurrentCulture) == '[');
                 a--;
                 L16:
                 if (h > g) {
@@ -317,15 +314,15 @@ namespace RenveVel.UserActionPatterns {
             g = f[e++];
             // Group 3 holds the shown cards. Because both the group and its contents are lazy, a
             // bare "mucked" line still matches, with group 3 unset.
-            mj.Capture(3, g, a);
+            Capture(3, g, a);
             d[--c] = g;
             d[--c] = 3;
             L20:
             g = f[e++];
-            int fy = f[e++];
-            h = fy;
+            int cardspassstart = f[e++];
+            h = cardspassstart;
             d[--c] = h;
-            if (fy != a || g < 0) {
+            if (cardspassstart != a || g < 0) {
                 if (g < 1) {
                     f[--e] = a;
                     f[--e] = g + 1;
@@ -343,16 +340,16 @@ namespace RenveVel.UserActionPatterns {
             {
                 // Optional `\]?`. It is the last element, so the match ends here or one character
                 // later.
-                int gn = j - a;
-                if (j - a >= 1) gn = 1;
-                h = gn;
-                g = gn + 1;
-                char go;
+                int max = j - a;
+                if (j - a >= 1) max = 1;
+                h = max;
+                g = max + 1;
+                char ch;
                 do {
                     if (--g <= 0) goto L22;
-                    go = b[a++];
+                    ch = b[a++];
                 }
-                while (Char.ToLower(go, System.Globalization.CultureInfo.CurrentCulture) == ']');
+                while (Char.ToLower(ch, System.Globalization.CultureInfo.CurrentCulture) == ']');
                 a--;
                 L22:
                 if (h > g) {
@@ -364,7 +361,7 @@ namespace RenveVel.UserActionPatterns {
             L23:
             g = f[e++];
             // Group 0 is the whole match, from the start pushed at entry to the final position.
-            mj.Capture(0, g, a);
+            Capture(0, g, a);
             d[--c] = g;
             d[--c] = 3;
             L24:
@@ -374,7 +371,7 @@ namespace RenveVel.UserActionPatterns {
             while (true) {
                 runtrackpos = c;
                 runstackpos = e;
-                mj.EnsureStorage();
+                EnsureStorage();
                 c = runtrackpos;
                 e = runstackpos;
                 d = runtrack;
@@ -404,7 +401,7 @@ namespace RenveVel.UserActionPatterns {
                     case 3:
                         // Undoes a capture and puts its start position back for a later retry.
                         f[--e] = d[c++];
-                        mj.Uncapture();
+                        Uncapture();
                         continue;
 
                     case 4:
