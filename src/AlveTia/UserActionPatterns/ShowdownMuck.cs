@@ -1,13 +1,9 @@
 namespace AlveTia.UserActionPatterns
 {
 
-	using System ;
-	using System .Collections ;
-	using System .ComponentModel ;
-	using System .Diagnostics ;
-	using System .Globalization ;
-	using System .Text .RegularExpressions ;
-	using System . Threading ;
+	using System;
+	using System.Globalization;
+	using System.Text.RegularExpressions;
 
 	internal class ShowdownMuckRunner : RegexRunner
 	{

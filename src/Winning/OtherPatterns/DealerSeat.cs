@@ -1,7 +1,5 @@
 namespace Winning.OtherPatterns {
 	using System.Text.RegularExpressions;
-	using System.Runtime.CompilerServices;
-	using System.Reflection.Emit;
 	
 	public class DealerSeat : Regex {
 		

@@ -1,7 +1,5 @@
 namespace Winning.UserActionPatterns {
 	using System.Text.RegularExpressions;
-	using System.Runtime.CompilerServices;
-	using System.Reflection.Emit;
 	
 	public class RoundCards : Regex {
 		
