@@ -9,7 +9,7 @@ namespace Winning.UserActionPatterns
     public class SummaryWin : Regex
     {
         public SummaryWin()
-            : base($@"\*Player\s(.+?)\sshows\:\s(.+?)\s\[(.+?)\]\.\s.+?Collects\:\s([\d.,\s]+?)\.\s.+",
+            : base(@"\*Player\s(.+?)\sshows\:\s(.+?)\s\[(.+?)\]\.\s.+?Collects\:\s([\d.,\s]+?)\.\s.+",
                    RegexOptions.IgnoreCase | RegexOptions.Compiled)
         {
         }
@@ -21,8 +21,8 @@ namespace Winning.UserActionPatterns
         /// Anchored at line start, unlike SummaryWin, so only lines beginning with Player match.
         /// </summary>
         public SummaryFold()
-            // a) Player does not win the pot with a large blind.
-            : base($@"^Player\s(.+?)\sdoes\snot.+",
+            // Player does not win the pot with a large blind.
+            : base(@"^Player\s(.+?)\sdoes\snot.+",
                    RegexOptions.IgnoreCase | RegexOptions.Compiled)
         {
         }
